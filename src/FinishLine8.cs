@@ -1,0 +1,87 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Breaks the buggy named "Buggy" into separate prefab pieces with a particle burst when it hits
+/// this line, then opens the reward panel three seconds later.
+/// </summary>
+public class FinishLine8 : MonoBehaviour
+{
+    RCCCarCameraConfig carcontroller;
+    
+public RMenu8 reward;
+
+    public GameObject RearLeftHolder;
+    public GameObject RearLeftRot;
+    public GameObject RearRightHolder;
+    public GameObject RearRightRot;
+    public GameObject CarBody;
+
+    public GameObject LB_Wheel;
+    public GameObject LF_Wheel;
+    public GameObject RB_Wheel;
+    public GameObject RF_Wheel;
+
+    public ParticleSystem particlePrefab;
+    private ParticleSystem tempParticle;
+
+    void Start()
+    {
+        GameObject gOG = GameObject.FindWithTag("Player");
+
+        if (gOG != null)
+        {
+            carcontroller = gOG.GetComponent<RCCCarCameraConfig>();
+
+            Debug.Log("working here");
+        }
+
+        if (gOG == null)
+        {
+            Debug.Log("Cannot find 'RCCCarControllerV2' script");
+        }
+    }
+
+    void OnCollisionEnter(Collision col)
+    {
+        Debug.Log("working here too");
+        // Matches on the exact object name, so a renamed or "(Clone)" buggy never triggers the
+        // finish.
+        if (col.gameObject.name == "Buggy")
+        {
+            Debug.Log(reward);
+            // The coroutine runs on this finish line, not on the buggy, so it survives the Destroy
+            // below.
+            StartCoroutine(RewardLoad());
+            tempParticle = Instantiate(particlePrefab, col.gameObject.transform.position, Quaternion.identity);
+            tempParticle.Play();
+
+           
+            // Every piece spawns at the buggy's position but takes this line's rotation, not the
+            // buggy's.
+            Instantiate(RearLeftHolder, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearLeftRot, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearRightHolder, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearRightRot, col.gameObject.transform.position, transform.rotation);
+            Instantiate(CarBody, col.gameObject.transform.position, transform.rotation);
+            
+            Instantiate(LB_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(LF_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RB_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RF_Wheel, col.gameObject.transform.position, transform.rotation);
+
+            Destroy(col.gameObject);
+        }
+    }
+
+    IEnumerator RewardLoad()
+    {
+        Debug.Log("RewardLoad");
+        // WaitForSeconds uses scaled time, so the delay stretches if timeScale is lowered before
+        // it ends.
+        yield return new WaitForSeconds(3);
+        reward.OnPause();
+        yield return null;
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Button handlers; the scene names must match the build settings exactly.
+/// </summary>
+public class GameFinished5 : MonoBehaviour
+{
+    public void reload()
+    {
+        SceneManager.LoadScene("Level5");
+    }
+    public void MM()
+    {
+        SceneManager.LoadScene("MainMenu");
+    }
+}

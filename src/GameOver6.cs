@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+/// <summary>
+/// Button handlers; the scene names must match the build settings exactly.
+/// </summary>
+public class GameOver6 : MonoBehaviour
+{
+    public void reload()
+    {
+        SceneManager.LoadScene("Level6");
+    }
+    public void MM()
+    {
+        SceneManager.LoadScene("MainMenu");
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+/// <summary>
+/// Button handlers; the scene names must match the build settings exactly.
+/// </summary>
+public class GameOver9 : MonoBehaviour
+{
+    public void reload()
+    {
+        SceneManager.LoadScene("Level9");
+    }
+    public void MM()
+    {
+        SceneManager.LoadScene("MainMenu");
+    }
+}
