@@ -19,9 +19,6 @@ public class RewardManager : MonoBehaviour {
 	}
 
 	void Start () {
-		// Wipes every PlayerPrefs key before FillList reads them, so the scores read there come
-		// back as the default 0.
-		DeleteAll ();
 		FillList ();
 	}
 
