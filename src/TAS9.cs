@@ -1,0 +1,77 @@
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+using System.Xml.Serialization;
+
+public class TAS9 : MonoBehaviour {
+
+	public Text scoreText ; 
+	public int score ;
+	public Text RT;
+	private int CurrentLevel ;
+	private float timeleft = 60f;
+	private int LevelAmount = 20;
+	public GameOver over;
+
+
+	void Start () {
+		score = 0;
+		CheckCurrentLevel ();
+		UpdateScore9 ();
+	}
+	void Update() {
+
+		timeleft -= Time.deltaTime;
+		RT.text = "Time : " + Mathf.Round (timeleft);
+		if (timeleft < 0) 
+		{
+			// Called again on every frame after time runs out.
+			over.OnPause ();
+		} 
+		// The key is fixed to this level, not read from the scene, and a score of 50 unlocks
+		// Level10.
+		PlayerPrefs.SetInt ("Level9_score", score);
+		if(score >= 50){
+			PlayerPrefs.SetInt("Level10",1);
+		}
+			
+	}
+
+
+	public void AddScore9(int newScoreValue9) {
+		score += newScoreValue9;
+		UpdateScore9();
+	}
+
+	void UpdateScore9() {
+		scoreText.text = "Score : " + score;
+	}
+	void CheckCurrentLevel(){
+		// Only scenes Level1 to Level19 match, calling SaveMyGame with score 0. Any other name
+		// skips it.
+		for (int i = 1; i < LevelAmount; i++) {
+			if (SceneManager.GetActiveScene ().name == "Level" + i) {
+				CurrentLevel = i;
+				SaveMyGame ();
+			}
+		}
+	}
+	void SaveMyGame(){
+
+		int ManageLevel = CurrentLevel + 1 ; //เลเวลถัดไป
+
+		if (ManageLevel < LevelAmount) // ถ้าเลเวลถัดไปไม่เกินจำนวนที่ต้องการ 
+		{
+			PlayerPrefs.SetInt ("Level" + ManageLevel.ToString (), 1);
+			PlayerPrefs.SetInt("Level"+CurrentLevel.ToString()+"_score", score);
+		}
+		else
+		{
+			PlayerPrefs.SetInt ("Level" + CurrentLevel.ToString () + "_score" , score);
+		}
+	}
+		
+
+
+}
