@@ -24,24 +24,30 @@ public class GameOver : MonoBehaviour
 
     private void Update()
     {
-        // Called every frame, including while paused, since Update still runs at timeScale 0.
-        govideo.ShowInterstitial();
+        // Called every frame, including while paused, since Update still runs at timeScale 0; the
+        // interstitial is shown only once the game-over panel is open.
+        if (gameOverPanel.activeSelf)
+        {
+            govideo.ShowInterstitial();
+        }
     }
 
     public void OnPause()
     {
         gameOverPanel.SetActive(true);
 
-        // Freezing time also halts physics and scaled-time coroutines until a scene is loaded.
+        // Freezing time also halts physics and scaled-time coroutines until reload or MM sets it back.
         Time.timeScale = 0f;
     }
 
     public void reload()
     {
+        Time.timeScale = 1f;
         SceneManager.LoadScene(active);
     }
     public void MM()
     {
+        Time.timeScale = 1f;
         SceneManager.LoadScene("MainMenu");
     }
 }

@@ -33,7 +33,10 @@ public class RMenu1 : MonoBehaviour {
 
     void Update()
     {
-        govideo.ShowInterstitial();
+        if (rewardPanel.activeSelf)
+        {
+            govideo.ShowInterstitial();
+        }
     }
 
     public void OnPause()

@@ -30,7 +30,10 @@ public class RMenu11 : MonoBehaviour {
 
     void Update()
     {
-        govideo.ShowInterstitial();
+        if (rewardPanel.activeSelf)
+        {
+            govideo.ShowInterstitial();
+        }
     }
     public void OnPause()
     {

@@ -31,7 +31,10 @@ public class RMenu4 : MonoBehaviour
 
     void Update()
     {
-        govideo.ShowInterstitial();
+        if (rewardPanel.activeSelf)
+        {
+            govideo.ShowInterstitial();
+        }
     }
 
     public void OnPause()

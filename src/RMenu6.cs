@@ -28,9 +28,12 @@ public class RMenu6 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Runs every frame, so an interstitial show is attempted each frame while this screen's
-        // object is active.
-        govideo.ShowInterstitial();
+        // Runs every frame, so an interstitial show is attempted each frame while the reward panel
+        // is open.
+        if (rewardPanel.activeSelf)
+        {
+            govideo.ShowInterstitial();
+        }
     }
 
     public void OnPause()

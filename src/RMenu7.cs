@@ -32,7 +32,9 @@ public class RMenu7 : MonoBehaviour {
 	}
 	void Update(){
 
-		govideo.ShowInterstitial ();
+		if (rewardPanel.activeSelf){
+			govideo.ShowInterstitial ();
+		}
 
 	}
 

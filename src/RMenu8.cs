@@ -28,7 +28,9 @@ public class RMenu8 : MonoBehaviour {
 	}
 
 	void Update(){
-		govideo.ShowInterstitial ();
+		if (rewardPanel.activeSelf){
+			govideo.ShowInterstitial ();
+		}
 	}
 
 	public void OnPause(){

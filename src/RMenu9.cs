@@ -27,7 +27,9 @@ public class RMenu9 : MonoBehaviour {
 		govideo.RequestBanner ();
 	}
 	void Update(){
-		govideo.ShowInterstitial ();
+		if (rewardPanel.activeSelf){
+			govideo.ShowInterstitial ();
+		}
 	}
 
 	public void OnPause(){

@@ -62,7 +62,7 @@ public class TAS18 : MonoBehaviour {
 
 		int ManageLevel = CurrentLevel + 1 ; //เลเวลถัดไป
 
-		if (ManageLevel < LevelAmount) // ถ้าเลเวลถัดไปไม่เกินจำนวนที่ต้องการ 
+		if (ManageLevel < LevelAmount && score >= 50) // ถ้าเลเวลถัดไปไม่เกินจำนวนที่ต้องการ 
 		{
 			PlayerPrefs.SetInt ("Level" + ManageLevel.ToString (), 1);
 			PlayerPrefs.SetInt("Level"+CurrentLevel.ToString()+"_score", score);

@@ -32,14 +32,10 @@ public class LevelTests : SceneTest
     [InlineData(50, 1)]
     public void AScoreOf50UnlocksTheNextLevel(int score, int unlocked)
     {
-        UnityHost.Reset("Level19");
-        var timer = new GameObject("Buggy").AddComponent<TAS19>();
-        timer.scoreText = Level1.NewText("ScoreText");
-        timer.RT = Level1.NewText("TimeText");
         UnityHost.Frame(0.1f);
-        timer.AddScore19(score);
+        level.Timer.AddScore(score);
         UnityHost.Frame(0.1f);
-        Assert.Equal(unlocked, PlayerPrefs.GetInt("Level20"));
+        Assert.Equal(unlocked, PlayerPrefs.GetInt("Level2"));
     }
 
     [Fact]
@@ -130,7 +126,7 @@ public class LevelTests : SceneTest
     public void RewardMenuStartsHiddenLightsStarsAndLoadsTheChosenScene()
     {
         Time.timeScale = 0;
-        UnityHost.Frame(0.1f);
+        Assert.DoesNotContain("interstitial shown", Log(() => UnityHost.Frame(0.1f)));
         Assert.False(level.Menu.rewardPanel.activeSelf);
         Assert.Equal(1, Time.timeScale);
         Assert.False(level.Menu.ani.enabled);
@@ -140,6 +136,8 @@ public class LevelTests : SceneTest
         Assert.True(level.Menu.Star1.activeSelf);
         Assert.True(level.Menu.ani.enabled);
         Assert.Equal("Score : 10", level.Menu.scoreText.text);
+        level.Menu.OnPause();
+        Assert.Contains("interstitial shown", Log(() => UnityHost.Frame(0.1f)));
 
         level.Menu.Next();
         Assert.Equal("Level2", ActiveScene);
@@ -176,8 +174,10 @@ public class LevelTests : SceneTest
         level.Over.OnPause();
         Assert.True(level.Over.gameOverPanel.activeSelf);
         Assert.Equal(0, Time.timeScale);
+        Assert.Contains("interstitial shown", Log(() => UnityHost.Frame(0.1f)));
         level.Over.MM();
         Assert.Equal("MainMenu", ActiveScene);
+        Assert.Equal(1, Time.timeScale);
         level.Over.reload();
         Assert.Equal("Level1", ActiveScene);
     }

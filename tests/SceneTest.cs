@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -14,4 +16,15 @@ public abstract class SceneTest
     protected static string ActiveScene => SceneManager.GetActiveScene().name;
 
     protected static GameObject Clone(string name) => UnityHost.Objects.Single(o => o.name == name + "(Clone)");
+
+    /// <summary>What the run wrote to the log, where the ad stand-in notes each interstitial shown.</summary>
+    protected static string Log(Action run)
+    {
+        TextWriter console = Console.Out;
+        var log = new StringWriter();
+        Console.SetOut(log);
+        try { run(); }
+        finally { Console.SetOut(console); }
+        return log.ToString();
+    }
 }
