@@ -14,10 +14,10 @@ public class COL6 : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        var go = GameObject.FindGameObjectWithTag("Player");
-        if (go != null)
+        var player = GameObject.FindGameObjectWithTag("Player");
+        if (player != null)
         {
-            ct6 = (TAS6)go.GetComponent<TAS6>();
+            ct6 = (TAS6)player.GetComponent<TAS6>();
             Debug.Log("got controller");
         }
         if (ct6 == null)

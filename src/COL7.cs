@@ -13,10 +13,10 @@ public class COL7 : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        var go = GameObject.FindGameObjectWithTag("Player");
-        if (go != null)
+        var player = GameObject.FindGameObjectWithTag("Player");
+        if (player != null)
         {
-            ct7 = (TAS7)go.GetComponent<TAS7>();
+            ct7 = (TAS7)player.GetComponent<TAS7>();
             Debug.Log("got controller");
         }
         if (ct7 == null)

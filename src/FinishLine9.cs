@@ -28,16 +28,16 @@ public RMenu9 reward;
 
     void Start()
     {
-        GameObject gOG = GameObject.FindWithTag("Player");
+        GameObject player = GameObject.FindWithTag("Player");
 
-        if (gOG != null)
+        if (player != null)
         {
-            carcontroller = gOG.GetComponent<RCCCarCameraConfig>();
+            carcontroller = player.GetComponent<RCCCarCameraConfig>();
 
             Debug.Log("working here");
         }
 
-        if (gOG == null)
+        if (player == null)
         {
             Debug.Log("Cannot find 'RCCCarControllerV2' script");
         }

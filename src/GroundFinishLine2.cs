@@ -19,15 +19,15 @@ public class GroundFinishLine2 : MonoBehaviour {
     // Start is called before the first frame update
     void Start()
     {
-        GameObject gameManager = GameObject.FindWithTag("Player");
+        GameObject player = GameObject.FindWithTag("Player");
  
-        if (gameManager != null)
+        if (player != null)
         {
-            carcontroller =  gameManager.GetComponent<RCCCarCameraConfig>();
+            carcontroller =  player.GetComponent<RCCCarCameraConfig>();
             Debug.Log("working here");
         }
  
-        if (gameManager == null)
+        if (player == null)
         {
             Debug.Log("Cannot find 'RCCCarControllerV2' script");
         }

@@ -30,13 +30,13 @@ public class GroundFinishLine8 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject obj = GameObject.FindWithTag("Player");
-        if (obj != null)
+        GameObject player = GameObject.FindWithTag("Player");
+        if (player != null)
         {
-            carcontroller = obj.GetComponent<RCCCarCameraConfig>();
+            carcontroller = player.GetComponent<RCCCarCameraConfig>();
             Debug.Log("working here");
         }
-        if (obj == null)
+        if (player == null)
         {
             Debug.Log("Cannot find 'RCCCarControllerV2' script");
         }
