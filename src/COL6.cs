@@ -17,7 +17,7 @@ public class COL6 : MonoBehaviour
         var player = GameObject.FindGameObjectWithTag("Player");
         if (player != null)
         {
-            ct6 = (TAS6)player.GetComponent<TAS6>();
+            ct6 = player.GetComponent<TAS6>();
             Debug.Log("got controller");
         }
         if (ct6 == null)

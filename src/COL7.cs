@@ -16,7 +16,7 @@ public class COL7 : MonoBehaviour
         var player = GameObject.FindGameObjectWithTag("Player");
         if (player != null)
         {
-            ct7 = (TAS7)player.GetComponent<TAS7>();
+            ct7 = player.GetComponent<TAS7>();
             Debug.Log("got controller");
         }
         if (ct7 == null)

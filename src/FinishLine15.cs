@@ -27,7 +27,7 @@ public class FinishLine15 : MonoBehaviour
 	{
 		GameObject player = GameObject.FindWithTag ("Player");
 		if(player != null){
-			carcontroller = (RCCCarCameraConfig) player.GetComponent<RCCCarCameraConfig>();
+			carcontroller = player.GetComponent<RCCCarCameraConfig>();
 			Debug.Log("working here");
 		}
 		
@@ -45,7 +45,7 @@ public class FinishLine15 : MonoBehaviour
 			// Runs on this finish line, not on the car, so the Destroy below does not cancel it.
 			StartCoroutine(RewardLoad());
 			
-			tempParticle = (ParticleSystem)Instantiate(particlePrefab, col.gameObject.transform.position, Quaternion.identity);
+			tempParticle = Instantiate(particlePrefab, col.gameObject.transform.position, Quaternion.identity);
 			tempParticle.Play();
 			
 			// Pieces take the car's position but this finish line's rotation.
