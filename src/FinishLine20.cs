@@ -51,15 +51,15 @@ public class FinishLine20 : MonoBehaviour {
             tempParticle = Instantiate(particlePrefab, col.gameObject.transform.position, Quaternion.identity);
             tempParticle.Play();
             // Parts take the finish line's rotation, not the car's.
-            GameObject temp1 = Instantiate(RearLeftHolder, col.gameObject.transform.position, transform.rotation);
-            GameObject temp2 = Instantiate(RearLeftRot, col.gameObject.transform.position, transform.rotation);
-            GameObject temp3 = Instantiate(RearRightHolder, col.gameObject.transform.position, transform.rotation);
-            GameObject temp4 = Instantiate(RearRightRot, col.gameObject.transform.position, transform.rotation);
-            GameObject temp5 = Instantiate(CarBody, col.gameObject.transform.position, transform.rotation);
-            GameObject temp6 = Instantiate(LB_Wheel, col.gameObject.transform.position, transform.rotation);
-            GameObject temp7 = Instantiate(LF_Wheel, col.gameObject.transform.position, transform.rotation);
-            GameObject temp8 = Instantiate(RB_Wheel, col.gameObject.transform.position, transform.rotation);
-            GameObject temp9 = Instantiate(RF_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearLeftHolder, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearLeftRot, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearRightHolder, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RearRightRot, col.gameObject.transform.position, transform.rotation);
+            Instantiate(CarBody, col.gameObject.transform.position, transform.rotation);
+            Instantiate(LB_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(LF_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RB_Wheel, col.gameObject.transform.position, transform.rotation);
+            Instantiate(RF_Wheel, col.gameObject.transform.position, transform.rotation);
             Destroy(col.gameObject);
         }
 	}
