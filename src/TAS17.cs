@@ -58,11 +58,11 @@ public class TAS17 : MonoBehaviour {
 	}
 	void SaveMyGame(){
 
-		int ManageLevel = CurrentLevel + 1 ; //เลเวลถัดไป
+		int NextLevel = CurrentLevel + 1 ; //เลเวลถัดไป
 
-		if (ManageLevel < LevelAmount && score >= 50) // ถ้าเลเวลถัดไปไม่เกินจำนวนที่ต้องการ 
+		if (NextLevel < LevelAmount && score >= 50) // ถ้าเลเวลถัดไปไม่เกินจำนวนที่ต้องการ 
 		{
-			PlayerPrefs.SetInt ("Level" + ManageLevel.ToString (), 1);
+			PlayerPrefs.SetInt ("Level" + NextLevel.ToString (), 1);
 			PlayerPrefs.SetInt("Level"+CurrentLevel.ToString()+"_score", score);
 		}
 		else
