@@ -27,23 +27,23 @@ public class RewardManager : MonoBehaviour {
 	void FillList (){
 		
 		GameObject newButton = Instantiate (levelButton);
-		LevelButton newbutton2 = newButton.GetComponent<LevelButton> ();
+		LevelButton newLevelButton = newButton.GetComponent<LevelButton> ();
 
 
 
 		{
-			if (PlayerPrefs.GetInt ("Level" + newbutton2.LevelText.text + "_score") > 0) {
+			if (PlayerPrefs.GetInt ("Level" + newLevelButton.LevelText.text + "_score") > 0) {
 				Debug.Log ("Star1 Active");
-				newbutton2.Star1.SetActive (true);
+				newLevelButton.Star1.SetActive (true);
 
 			}
-			if (PlayerPrefs.GetInt ("Level" + newbutton2.LevelText.text + "_score") >= 40) {
-				newbutton2.Star2.SetActive (true);
+			if (PlayerPrefs.GetInt ("Level" + newLevelButton.LevelText.text + "_score") >= 40) {
+				newLevelButton.Star2.SetActive (true);
 
 			}
 			// Thresholds here are above 0, 40 and 50, so a stored 45 lights two stars.
-			if (PlayerPrefs.GetInt ("Level" + newbutton2.LevelText.text + "_score") >=50) {
-				newbutton2.Star3.SetActive (true);
+			if (PlayerPrefs.GetInt ("Level" + newLevelButton.LevelText.text + "_score") >=50) {
+				newLevelButton.Star3.SetActive (true);
 
 			}
 
@@ -63,10 +63,10 @@ public class RewardManager : MonoBehaviour {
 
 		foreach(GameObject go in levelButtons)
 		{
-			LevelButton temp = go.GetComponent<LevelButton>();
+			LevelButton button = go.GetComponent<LevelButton>();
 
 			// The key is "Level" plus the button text, so text "3" writes "Level3".
-			PlayerPrefs.SetInt("Level" + temp.LevelText.text, temp.unlocked);
+			PlayerPrefs.SetInt("Level" + button.LevelText.text, button.unlocked);
 		}
 	}
 	void DeleteAll() {
