@@ -54,17 +54,17 @@ public class RMenu6 : MonoBehaviour
     {
         // Stars are only ever switched on, never off, so a star earned earlier stays lit even if
         // the score later drops. Example: score 45 lights Star1 and Star2.
-        if ((sc.score) > 0)
+        if (sc.score > 0)
         {
             Debug.Log("Star1 Active");
             Star1.SetActive(true);
         }
-        if ((sc.score) >= 40)
+        if (sc.score >= 40)
         {
             Debug.Log("Star2 Active");
             Star2.SetActive(true);
         }
-        if ((sc.score) >= 70)
+        if (sc.score >= 70)
         {
             Debug.Log("Star3 Active");
             Star3.SetActive(true);
