@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class FinishLine11 : MonoBehaviour 
 { 
-	RCCCarCameraConfig carcontroller;
+	RCCCarCameraConfig cameraConfig;
 	public RMenu11 reward;
 	
 	public GameObject RearLeftHolder;
@@ -27,7 +27,7 @@ public class FinishLine11 : MonoBehaviour
 	{
 		GameObject player = GameObject.FindWithTag ("Player");
 		if(player != null){
-			carcontroller = player.GetComponent<RCCCarCameraConfig>();
+			cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 			Debug.Log("working here");
 		}
 		

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class FinishLine13 : MonoBehaviour 
 { 
-	RCCCarCameraConfig carcontroller;
+	RCCCarCameraConfig cameraConfig;
 	public RMenu13 reward;
 	
 	public GameObject RearLeftHolder;
@@ -27,7 +27,7 @@ public class FinishLine13 : MonoBehaviour
 	{
 		GameObject player = GameObject.FindWithTag ("Player");
 		if(player != null){
-			carcontroller = player.GetComponent<RCCCarCameraConfig>();
+			cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 			Debug.Log("working here");
 		}
 		

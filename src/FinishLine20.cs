@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class FinishLine20 : MonoBehaviour {
 	//References
-	private RCCCarCameraConfig carcontroller;
+	private RCCCarCameraConfig cameraConfig;
 	public RMenu20 reward;
     public GameObject RearLeftHolder;
     public GameObject RearLeftRot;
@@ -27,7 +27,7 @@ public class FinishLine20 : MonoBehaviour {
 		GameObject player = GameObject.FindWithTag ("Player");
 		if (player != null)
 		{
-			carcontroller = (RCCCarCameraConfig)player.GetComponent (typeof(RCCCarCameraConfig));
+			cameraConfig = (RCCCarCameraConfig)player.GetComponent (typeof(RCCCarCameraConfig));
 			Debug.Log ("working here");
 		}
 

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class FinishLine8 : MonoBehaviour
 {
-    RCCCarCameraConfig carcontroller;
+    RCCCarCameraConfig cameraConfig;
     
 public RMenu8 reward;
 
@@ -32,7 +32,7 @@ public RMenu8 reward;
 
         if (player != null)
         {
-            carcontroller = player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 
             Debug.Log("working here");
         }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class FinishLine9 : MonoBehaviour
 {
-    RCCCarCameraConfig carcontroller;
+    RCCCarCameraConfig cameraConfig;
     
 public RMenu9 reward;
 
@@ -32,7 +32,7 @@ public RMenu9 reward;
 
         if (player != null)
         {
-            carcontroller = player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 
             Debug.Log("working here");
         }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class GroundFinishLine1 : MonoBehaviour
 {
-    RCCCarCameraConfig carcontroller;
+    RCCCarCameraConfig cameraConfig;
     public GameOver go;
     public GameObject RearLeftHolder;
     public GameObject RearLeftRot;
@@ -30,7 +30,7 @@ public class GroundFinishLine1 : MonoBehaviour
 
         if (player != null)
         {
-            carcontroller = player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 
             Debug.Log("working here");
         }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class GroundFinishLine10 : MonoBehaviour
 {
-    RCCCarCameraConfig carcontroller;
+    RCCCarCameraConfig cameraConfig;
     public GameOver go;
     public GameObject RearLeftHolder;
     public GameObject RearLeftRot;
@@ -29,7 +29,7 @@ public class GroundFinishLine10 : MonoBehaviour
 
         if (player != null)
         {
-            carcontroller = player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig = player.GetComponent<RCCCarCameraConfig>();
 
             Debug.Log("working here");
         }

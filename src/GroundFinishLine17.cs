@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public class GroundFinishLine17 : MonoBehaviour {
-    private RCCCarCameraConfig carcontroller;
+    private RCCCarCameraConfig cameraConfig;
     public GameOver go;
     public GameObject RearLeftHolder;
     public GameObject RearLeftRot;
@@ -23,7 +23,7 @@ public class GroundFinishLine17 : MonoBehaviour {
  
         if (player != null)
         {
-            carcontroller =  player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig =  player.GetComponent<RCCCarCameraConfig>();
             Debug.Log("working here");
         }
  

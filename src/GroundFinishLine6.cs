@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class GroundFinishLine6 : MonoBehaviour
 {
-    private RCCCarCameraConfig carcontroller;
+    private RCCCarCameraConfig cameraConfig;
 
     public GameOver go;
 
@@ -33,7 +33,7 @@ public class GroundFinishLine6 : MonoBehaviour
         GameObject player = GameObject.FindWithTag("Player");
         if (player != null)
         {
-            carcontroller = player.GetComponent<RCCCarCameraConfig>();
+            cameraConfig = player.GetComponent<RCCCarCameraConfig>();
             Debug.Log("working here");
         }
         if (player == null)
